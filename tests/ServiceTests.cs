@@ -21,6 +21,7 @@ namespace Renlenia.Tests
             Assert.Equal("Orphaned", Assert.IsType<Child>(child).ContactInfo.FullName);
             Family loaded = Assert.IsType<Family>(family);
             Assert.Equal(300M, loaded.BaseIncome);
+            Assert.Equal(80M, loaded.Deficiency);
             Assert.Equal(2, loaded.FamilyMembers.Count);
             Assert.Equal(1, loaded.GetCoveredCount());
         }

@@ -14,7 +14,7 @@ namespace Renlenia.Tests
     {
         private static ISessionFactory _sessionFactory = new Configuration().Configure().BuildSessionFactory();
 
-        public Family Family = new Family { BaseIncome = 300M };
+        public Family Family = new Family { BaseIncome = 300M, Deficiency = 80M };
         public Child Orphaned = new Child { ContactInfo = new Contact { FullName = "Orphaned", BirthDate = new DateTime(2015, 3, 1) } };
         public Child Sibling = new Child { ContactInfo = new Contact { FullName = "Sibling", BirthDate = new DateTime(2012, 5, 9) } };
         public Orphan Tender = new Orphan();

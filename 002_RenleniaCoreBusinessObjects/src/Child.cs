@@ -12,6 +12,7 @@ namespace Renlenia.Core.BusinessObjects
         private Family _family;
         private Contact _contact;
         private decimal _baseIncome;
+        private decimal _deficiency;
         private long _beneficiaryId;
         private IList<Tender> _beneficiaryTenders;
         #endregion
@@ -44,11 +45,11 @@ namespace Renlenia.Core.BusinessObjects
         {
             get
             {
-                // Fixed value, and writes to it are ignored.
-                return 1M;
+                return _deficiency;
             }
             set
             {
+                _deficiency = value;
             }
         }
         public virtual IList<Tender> BeneficiaryTenders

@@ -24,6 +24,7 @@ namespace Renlenia.Core.BusinessObjects
     public class Family : IBeneficiary
     {
         decimal _baseIncome;
+        decimal _deficiency;
         long _beneficiaryId;
         private IList<Tender> _beneficiaryTenders;
         private Contact _father;
@@ -97,12 +98,11 @@ namespace Renlenia.Core.BusinessObjects
         {
             get
             {
-                // Fixed value. It does not depend on BaseIncome or on the members.
-                return 10M;
+                return _deficiency;
             }
             set
             {
-                throw new NotImplementedException();
+                _deficiency = value;
             }
         }
         public virtual IList<Tender> BeneficiaryTenders

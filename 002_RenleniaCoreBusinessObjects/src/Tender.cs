@@ -63,7 +63,7 @@ namespace Renlenia.Core.BusinessObjects
         #endregion
 
         #region Cast Over Tender Properties
-        public override TenderType Type { get {return TenderType.Orphan;} set{} }
+        public override TenderType Type { get {return TenderType.NeedyFamily;} set{} }
         public virtual Family FamilyInfo { get { return (Family)this.Beneficiary; } set { this.Beneficiary = value; } }
         #endregion
     }

@@ -4,7 +4,7 @@ create sequence hibernate_sequence;
 create table contact (id bigint primary key, birthdate timestamp, sex int, fullname text,
   isorganization boolean not null, isdeceased boolean not null);
 create table contactaddress (id bigint primary key, contactinfo bigint references contact, type int, addressdetail text);
-create table beneficiary (id bigint primary key, baseincome numeric not null);
+create table beneficiary (id bigint primary key, baseincome numeric not null, deficiency numeric not null);
 create table family (id bigint primary key references beneficiary, father bigint references contact,
   mother bigint references contact, provider bigint references contact, providerkinship int,
   contactdetails bigint references contact, description text);
