@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Starts the PostgreSQL server that 001_RenleniaService/hibernate.cfg.xml names: installs it when
-# missing, creates the login and the database, and applies the schema when its tables are absent.
-# Safe to run again.
+# missing, creates the login and the database, and applies the schema and the example's sample rows
+# when its tables are absent. Safe to run again.
 set -euo pipefail
 cd "$(dirname "$0")"
 if ! ls /usr/lib/postgresql/*/bin/postgres >/dev/null 2>&1; then
@@ -19,4 +19,4 @@ until admin -c 'select 1' >/dev/null 2>&1; do sleep 1; done
 export PGPASSWORD=renlenia
 project() { psql -h localhost -U renlenia -d renlenia -v ON_ERROR_STOP=1 -qtA "$@"; }
 [ "$(project -c "select to_regclass('tender') is not null")" = t ] ||
-  project -1 -f 001_RenleniaService/src/Renlenia/Data/schema.sql
+  project -1 -f 001_RenleniaService/src/Renlenia/Data/schema.sql -f example/sample.sql >/dev/null

@@ -1,6 +1,9 @@
 using System.Collections.Generic;
+using System.Linq;
+using Renlenia.Core;
 using Renlenia.Core.BusinessObjects;
 using Renlenia.Core.BusinessFramework;
+using Renlenia.Service;
 
 namespace Renlenia.Presenter
 {
@@ -21,9 +24,18 @@ namespace Renlenia.Presenter
         {
         }
 
+        /// <summary>
+        /// The first page of children that hold an Orphan tender, in id order, read through a
+        /// TenderService of its own.
+        /// </summary>
         public IList<Child> ListAllOrphans(int pageSize)
         {
-            return null;
+            using (TenderService service = new TenderService())
+            {
+                return service.GetAllBasedOnType<Child>()
+                    .Where(child => child.IsTender<Renlenia.Core.BusinessObjects.Orphan>())
+                    .OrderBy(child => child.Id).Take(pageSize).ToList();
+            }
         }
     }
 }
