@@ -32,10 +32,14 @@ namespace Renlenia.Example
                 foreach (string id in args)
                 {
                     IBeneficiary beneficiary = beneficiaries.GetBeneficiaryById(long.Parse(id));
+                    if (beneficiary == null)
+                    {
+                        Console.WriteLine("Beneficiary {0}: none found", id);
+                        continue;
+                    }
                     Family family = beneficiary as Family;
-                    Console.WriteLine(beneficiary == null ? "Beneficiary {0}: none found" : "Beneficiary {0}: {1}, base income {2}, deficiency {3}{4}",
-                        id, beneficiary?.GetType().Name, beneficiary?.BaseIncome, beneficiary?.Deficiency,
-                        family == null ? "" : ", covered children " + family.GetCoveredCount());
+                    Console.WriteLine("Beneficiary {0}: {1}, base income {2}, deficiency {3}{4}", id, beneficiary.GetType().Name,
+                        beneficiary.BaseIncome, beneficiary.Deficiency, family == null ? "" : ", covered children " + family.GetCoveredCount());
                 }
                 Console.WriteLine("Tenders:");
                 foreach (Tender tender in tenders.GetAllBasedOnType<Tender>())
