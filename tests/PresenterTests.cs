@@ -27,6 +27,7 @@ namespace Renlenia.Tests
         public void ListAllOrphansGivesAPageOfTheChildrenWithAnOrphanTender()
         {
             StoredFamily stored = new StoredFamily();
+            // A second orphan child, so that a page of one really cuts the list.
             new StoredFamily();
             OrphanListPresenter presenter = new OrphanListPresenter(new PreviewView());
             IList<Child> orphans = presenter.ListAllOrphans(int.MaxValue);
