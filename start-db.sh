@@ -9,9 +9,14 @@ if ! ls /usr/lib/postgresql/*/bin/postgres >/dev/null 2>&1; then
 fi
 version=$(ls /usr/lib/postgresql | sort -V | tail -n 1)
 pg_lsclusters -h | grep -q "^$version main" || pg_createcluster "$version" main
-pg_ctlcluster "$version" main status >/dev/null || pg_ctlcluster "$version" main start
+# pg_lsclusters, unlike pg_ctl status, takes a killed server that is not yet reaped for down; its
+# lock file then refuses a start for a moment, so the start is tried again, for at most 30 seconds.
+tries=0
+until pg_lsclusters -h | grep -q "^$version main [0-9]* online"; do
+  [ $((tries += 1)) -le 30 ] || { echo "PostgreSQL $version main did not start" >&2; exit 1; }
+  pg_ctlcluster "$version" main start || sleep 1
+done
 admin() { runuser -u postgres -- psql -v ON_ERROR_STOP=1 -qtA "$@"; }
-until admin -c 'select 1' >/dev/null 2>&1; do sleep 1; done
 [ "$(admin -c "select 1 from pg_roles where rolname = 'renlenia'")" = 1 ] ||
   admin -c "create role renlenia login password 'renlenia'"
 [ "$(admin -c "select 1 from pg_database where datname = 'renlenia'")" = 1 ] ||
